@@ -11,7 +11,7 @@ namespace System.Windows.Media.Imaging
             int hi = (h / sixtyDegrees);
 
 		    // f scales the position within the 60-degree sector to 0..254, e.g. h 90 gives f 127.
-		    int f = ((255 * (h % sixtyDegrees)) / 60);
+		    int f = ((255 * (h % sixtyDegrees)) / sixtyDegrees);
 		    // s and v are on a 0..255 scale, not 0..1.
 		    int p = (v * (255 - s)) / 255;
 
@@ -80,7 +80,7 @@ namespace System.Windows.Media.Imaging
 		        if (r > b) {
 			        v      = r;
 			        delta  = v - cmin;
-			        h      = (60 * (g - b)) / delta;
+			        h      = (sixtyDegrees * (g - b)) / delta;
 			        if (h < 0) {
 				        h = h + 360;
 			        }
